@@ -38,13 +38,12 @@ namespace apireturn
                     // than new DateTime(ticks), so this long is in whatever unit that helper
                     // expects.
                     bean.Borrortime = until.StringUtil.ConvertLongToDateTime((long)jobj["borrortime"]);
-                    // returntime and returnid are optional, since a record that has not been
-                    // returned has no return data; when the test fails the properties keep their
-                    // defaults.
-                    if (jobj["returntime"].HasValues && !jobj["returntime"].Equals("Null")) {
+                    // returntime and returnid are null on a loan not yet returned; the properties
+                    // then keep their defaults.
+                    if (jobj["returntime"].Type != JTokenType.Null) {
                         bean.Returntime = until.StringUtil.ConvertLongToDateTime((long)jobj["returntime"]);
                     }
-                    if (jobj["returnid"].HasValues && !jobj["returnid"].Equals("Null"))
+                    if (jobj["returnid"].Type != JTokenType.Null)
                     {
                         bean.Returnid = (int)jobj["returnid"];
                     }

@@ -30,9 +30,9 @@ namespace apireturn
                     bean.Isbn = jobj["isbn"].ToString();
                     bean.Title = jobj["title"].ToString();
                     bean.State = (int)jobj["state"];
-                    // borrortime is optional here, but returntime and borrorid below are cast
+                    // borrortime may be null here, but returntime and borrorid below are cast
                     // unguarded and throw if missing or null.
-                    if (jobj["borrortime"].HasValues && !jobj["borrortime"].Equals("Null"))
+                    if (jobj["borrortime"].Type != JTokenType.Null)
                     {
                         bean.Borrortime = until.StringUtil.ConvertLongToDateTime((long)jobj["borrortime"]);
                     }
