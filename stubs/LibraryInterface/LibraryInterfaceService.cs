@@ -53,14 +53,14 @@ namespace stubs
 
                 ["LibBusPlaceService/getByPage"] = f => page(places, f),
                 ["LibBusPlaceService/addNew"] = f => add(places, put(new JObject { ["detail"] = "" }, f, "name", "detail"), f, "name"),
-                ["LibBusPlaceService/editObj"] = f => edit(put(find(places, f["id"]), f, "name", "detail")),
+                ["LibBusPlaceService/editObj"] = f => { put(find(places, f["id"]), f, "name", "detail"); return done(); },
                 ["LibBusPlaceService/delByID"] = f => remove(places, f),
                 ["LibBusPlaceService/getByID"] = f => page(new[] { find(places, f["id"]) }, f),
                 ["LibBusPlaceService/getByMemberID"] = f => page(places, f),
 
                 ["LibBusBookSelfService/getByPage"] = f => page(shelves, f),
                 ["LibBusBookSelfService/addNew"] = f => add(shelves, putShelf(new JObject { ["detail"] = "" }, f), f, "name"),
-                ["LibBusBookSelfService/editObj"] = f => edit(putShelf(find(shelves, f["id"]), f)),
+                ["LibBusBookSelfService/editObj"] = f => { putShelf(find(shelves, f["id"]), f); return done(); },
                 ["LibBusBookSelfService/delByID"] = f => remove(shelves, f),
                 ["LibBusBookSelfService/getByID"] = f => page(new[] { find(shelves, f["id"]) }, f),
                 ["LibBusBookSelfService/getByMemberID"] = f => page(shelves, f),
@@ -68,7 +68,7 @@ namespace stubs
                 ["LibBusBookService/getByPage"] = f => page(filter(books, f), f),
                 ["LibBusBookService/getWarnByPage"] = f => page(filter(books, f).Where(b => (int)b["stock"] <= openLoans(b)), f),
                 ["LibBusBookService/addNew"] = f => add(books, putBook(newBook(), f), f, "isbn", "title"),
-                ["LibBusBookService/editObj"] = f => edit(putBook(find(books, f["id"]), f)),
+                ["LibBusBookService/editObj"] = f => { putBook(find(books, f["id"]), f); return done(); },
                 ["LibBusBookService/delByID"] = f => remove(books, f),
                 ["LibBusBookService/getByID"] = f => page(new[] { find(books, f["id"]) }, f),
                 ["LibBusBookService/getByISBN"] = f => page(books.Where(b => f["ISBN"] == (string)b["isbn"] || f["ISBN"] == (string)b["isbn10"]), f),
@@ -78,15 +78,15 @@ namespace stubs
                 ["LibBusUserService/getByPage"] = f => page(users.Where(u => contains(u, "showname", f["showname"]) && contains(u, "cardid", f["cardid"])), f),
                 ["LibBusUserService/addNew"] = f => users.Any(u => (string)u["cardid"] == f["cardid"]) ? fail("会员卡号已存在")
                     : add(users, put(new JObject { ["showname"] = "", ["idcard"] = "", ["telphone"] = "", ["integral"] = 0 }, f, userfields), f, "cardid"),
-                ["LibBusUserService/editObj"] = f => edit(put(find(users, f["id"]), f, userfields)),
+                ["LibBusUserService/editObj"] = f => { put(find(users, f["id"]), f, userfields); return done(); },
                 ["LibBusUserService/delByID"] = f => remove(users, f),
                 ["LibBusUserService/getByID"] = f => page(new[] { find(users, f["id"]) }, f),
-                ["LibBusUserService/getByInfo"] = f => page(users.Where(u => isUser(u, f["info"], "cardid", "idcard", "telphone", "showname")), f),
+                ["LibBusUserService/getByInfo"] = f => page(users.Where(u => anyEquals(u, f["info"], "cardid", "idcard", "telphone", "showname")), f),
 
                 ["LibBusBorrowService/addNew"] = addBorrow,
                 ["LibBusBorrowService/getByPage"] = f => page(filter(borrows, f), f),
                 ["LibBusBorrowService/getReturnPage"] = f => page(borrows.Where(b => (int)b["state"] == 1 && contains(b, "isbn", f["ISBN"])
-                    && (f["userInfo"] == null || isUser(b, f["userInfo"], "usercardid", "useridcard", "usertelphone", "usershowname"))), f),
+                    && (f["userInfo"] == null || anyEquals(b, f["userInfo"], "usercardid", "useridcard", "usertelphone", "usershowname"))), f),
 
                 ["LibBusReturnService/addNew"] = addReturn,
                 ["LibBusReturnService/getByPage"] = f => page(filter(returns, f), f),
@@ -126,32 +126,28 @@ namespace stubs
                 string body = new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
                 NameValueCollection f = HttpUtility.ParseQueryString(body);
                 string path = context.Request.Url.AbsolutePath.Substring("/LibraryInterface/".Length);
-                JObject reply;
+                JObject answer;
                 if (!routes.TryGetValue(path, out Func<NameValueCollection, JObject> route))
                 {
                     context.Response.StatusCode = 404;
-                    reply = fail("没有该接口");
+                    answer = fail("没有该接口");
                 }
                 else if (path.StartsWith("LibBus") && f["memberid"] != (string)member["id"])
                 {
-                    reply = fail("请先登录");
+                    answer = fail("请先登录");
                 }
                 else
                 {
                     try
                     {
-                        reply = route(f);
+                        answer = route(f);
                     }
-                    catch (Refusal refusal)
+                    catch (Exception e)
                     {
-                        reply = fail(refusal.Message);
-                    }
-                    catch (Exception e) when (e is FormatException || e is ArgumentNullException)
-                    {
-                        reply = fail("参数错误");
+                        answer = fail(e is Refusal ? e.Message : "参数错误");
                     }
                 }
-                byte[] bytes = Encoding.UTF8.GetBytes(reply.ToString());
+                byte[] bytes = Encoding.UTF8.GetBytes(answer.ToString());
                 context.Response.ContentType = "application/json; charset=utf-8";
                 context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 context.Response.Close();
@@ -212,7 +208,7 @@ namespace stubs
             return value == null || ((string)record[name]).Contains(value);
         }
 
-        private static bool isUser(JObject record, string info, params string[] names)
+        private static bool anyEquals(JObject record, string info, params string[] names)
         {
             return names.Any(n => (string)record[n] == info);
         }
@@ -255,14 +251,6 @@ namespace stubs
         {
             string missing = names.FirstOrDefault(n => string.IsNullOrWhiteSpace(f[n]));
             return missing == null ? null : fail("缺少" + missing);
-        }
-
-        /// <summary>
-        /// The reply to an edit already made on the record.
-        /// </summary>
-        private static JObject edit(JObject record)
-        {
-            return done();
         }
 
         private static JObject remove(List<JObject> rows, NameValueCollection f)
@@ -357,10 +345,6 @@ namespace stubs
         {
             JObject user = find(users, f["userid"]);
             JObject book = find(books, f["bookid"]);
-            if (user == null || book == null)
-            {
-                return fail(user == null ? "读者不存在" : "图书不存在");
-            }
             if ((int)book["stock"] <= openLoans(book))
             {
                 return fail("库存不足");
@@ -377,9 +361,9 @@ namespace stubs
         private JObject addReturn(NameValueCollection f)
         {
             JObject borrow = find(borrows, f["borrowid"]);
-            if (borrow == null || (int)borrow["state"] != 1)
+            if ((int)borrow["state"] != 1)
             {
-                return fail(borrow == null ? "借阅记录不存在" : "该图书已归还");
+                return fail("该图书已归还");
             }
             long now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
             JObject back = new JObject { ["state"] = 3, ["borrorid"] = borrow["id"], ["returntime"] = now };
