@@ -5,7 +5,7 @@ using System.Threading;
 namespace stubs
 {
     /// <summary>
-    /// Starts the stand-in: LibraryInterface [port] loginname password
+    /// Starts the stand-in: LibraryInterface <port> <loginname> <password>
     /// </summary>
     public class Program
     {
