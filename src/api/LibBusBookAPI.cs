@@ -205,9 +205,8 @@ namespace api
             {
                 paramer.Add("bookshelfid", bookshelfid.ToString());
             }
-            // As in addNew, a stock of zero or below becomes "1". An edit therefore cannot set the
-            // stock to zero.
-            if (stock > 0)
+            // A stock of zero is kept, since every copy may be gone; below zero becomes "1".
+            if (stock >= 0)
             {
                 paramer.Add("stock", stock.ToString());
             }

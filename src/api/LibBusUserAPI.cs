@@ -101,12 +101,11 @@ namespace api
             {
                 paramer.Add("idcard", idcard);
             }
-            // Every edit re-sends the card number as both password and login name, so an edit
-            // resets both to the card number.
+            // Every edit re-sends the card number as the login name; the reader's password is
+            // left as it is.
             if (StringUtil.IsNotNull(cardid))
             {
                 paramer.Add("cardid", cardid);
-                paramer.Add("password", cardid);
                 paramer.Add("loginname", cardid);
             }
             else

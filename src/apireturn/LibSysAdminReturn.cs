@@ -43,7 +43,7 @@ namespace apireturn
                     bean.Role = jobj["role"].ToString();
                     // Staff times arrive as text in "yyyyMMdd HHmmss", e.g. "20240105 093000" is 5
                     // Jan 09:30:00; any other shape throws FormatException out of the constructor.
-                    bean.Createtime = DateTime.ParseExact(jobj["createtime"].ToString(), "yyyyMMdd HHmmss", System.Globalization.CultureInfo.CurrentCulture);
+                    bean.Createtime = DateTime.ParseExact(jobj["createtime"].ToString(), "yyyyMMdd HHmmss", System.Globalization.CultureInfo.InvariantCulture);
                     bean.State = (int)jobj["state"];
                     list.Add(bean);
                 }

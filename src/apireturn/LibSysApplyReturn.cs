@@ -33,7 +33,7 @@ namespace apireturn
                     bean.Idcard = jobj["idcard"].ToString();
                     bean.Telphone = jobj["telphone"].ToString();
                     // Same text format as staff records, "yyyyMMdd HHmmss"; a mismatch throws.
-                    bean.Createtime = DateTime.ParseExact(jobj["createtime"].ToString(), "yyyyMMdd HHmmss", System.Globalization.CultureInfo.CurrentCulture);
+                    bean.Createtime = DateTime.ParseExact(jobj["createtime"].ToString(), "yyyyMMdd HHmmss", System.Globalization.CultureInfo.InvariantCulture);
                     bean.State = (int)jobj["state"];
                     list.Add(bean);
                 }

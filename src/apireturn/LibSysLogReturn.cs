@@ -47,7 +47,7 @@ namespace apireturn
 
                     // Log times use the same "yyyyMMdd HHmmss" text format as staff and sign-up
                     // records.
-                    bean.Createtime = DateTime.ParseExact(jobj["createtime"].ToString(), "yyyyMMdd HHmmss", System.Globalization.CultureInfo.CurrentCulture);
+                    bean.Createtime = DateTime.ParseExact(jobj["createtime"].ToString(), "yyyyMMdd HHmmss", System.Globalization.CultureInfo.InvariantCulture);
                     list.Add(bean);
                 }
             }

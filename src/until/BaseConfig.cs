@@ -12,7 +12,7 @@ namespace until
         /// <summary>
         /// API  IP 
         /// </summary>
-       public static string apiIP = "http://203.0.113.10:8090/LibraryInterface" ;
+       public static string apiIP = "https://203.0.113.10:8090/LibraryInterface" ;
 
        /// <summary>
        /// API 安全码

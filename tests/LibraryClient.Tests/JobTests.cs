@@ -133,6 +133,8 @@ namespace tests
             Assert.Equal("Other Author", edited.Author);
             Assert.Equal("A Press", edited.Publisher);
             Assert.Equal(3, edited.Stock);
+            Assert.True(LibBusBookAPI.editObj(book.Id, 0, 0, isbn, "Edited " + isbn, "", "", "", "", "", "", "", "", "", "", "", "").result);
+            Assert.Equal(0, LibBusBookAPI.getByID(book.Id.ToString()).libbusbook.Stock);
 
             LibBusBookReturn page = LibBusBookAPI.getByPage(isbn, "Edited", 1, 10, "", "");
             Assert.Equal(1, page.total);
@@ -175,11 +177,15 @@ namespace tests
             Assert.Equal(cardid, reader.Loginname);
             Assert.False(LibBusUserAPI.addNew("Other", "", "", cardid).result);
 
-            Assert.True(LibBusUserAPI.editObj(reader.Id.ToString(), "Renamed", "", "13612345678", cardid).result);
-            LibBusUser edited = LibBusUserAPI.getByID(reader.Id.ToString()).libbususer;
+            string newcard = unique();
+            Assert.True(LibBusUserAPI.editObj(reader.Id.ToString(), "Renamed", "", "13612345678", newcard).result);
+            LibBusUserReturn reply = LibBusUserAPI.getByID(reader.Id.ToString());
+            LibBusUser edited = reply.libbususer;
             Assert.Equal("Renamed", edited.Showname);
             Assert.Equal("13612345678", edited.Telphone);
-            Assert.Equal(reader.Id, LibBusUserAPI.getByPage("Renamed", cardid, 1, 10, "", "").libbususer.Id);
+            Assert.Equal(newcard, edited.Loginname);
+            Assert.Equal(cardid, (string)reply.obj["data"]["result"][0]["password"]);
+            Assert.Equal(reader.Id, LibBusUserAPI.getByPage("Renamed", newcard, 1, 10, "", "").libbususer.Id);
 
             Assert.True(LibBusUserAPI.delByID(reader.Id.ToString()).result);
             Assert.False(LibBusUserAPI.getByID(reader.Id.ToString()).result);
