@@ -42,7 +42,6 @@ namespace apireturn
                     bean.Createtime = new DateTime((long)jobj["createtime"]);
                     bean.State = (int)jobj["state"];
                     bean.Stock = (int)jobj["stock"];
-                    bean.State = (int)jobj["state"];
                     bean.Isbn = jobj["isbn"].ToString();
                     bean.Title = jobj["title"].ToString();
                     bean.Image = jobj["image"].ToString();

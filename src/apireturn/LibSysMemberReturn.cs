@@ -36,7 +36,7 @@ namespace apireturn
                     bean.Cardid = jobj["cardid"].ToString();
                     bean.Integral = (int)jobj["integral"];
                     // Balance is read as a JSON number and narrowed to float.
-                    bean.Balance = (float)(float)jobj["balance"];
+                    bean.Balance = (float)jobj["balance"];
                     bean.Level = jobj["level"].ToString(); 
                     // Either time may be missing or non-numeric; the empty catch keeps the model's
                     // default time instead of failing the whole reply.
