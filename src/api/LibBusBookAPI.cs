@@ -279,7 +279,7 @@ namespace api
             // Only null is rejected here. An empty string passes the check and is sent as the id.
             if (id != null)
             {
-                paramer.Add("id", id.ToString());
+                paramer.Add("id", id);
             }
             else
             {
@@ -302,7 +302,7 @@ namespace api
             // Only null is rejected here. An empty id is forwarded unchanged.
             if (id != null)
             {
-                paramer.Add("id", id.ToString());
+                paramer.Add("id", id);
             }
             else
             {

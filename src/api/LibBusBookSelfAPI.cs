@@ -74,7 +74,7 @@ namespace api
             // The id is checked first, and a missing id gets the generic system error.
             if (StringUtil.IsNotNull(id))
             {
-                paramer.Add("id", id.ToString());
+                paramer.Add("id", id);
             }
             else
             {
@@ -117,7 +117,7 @@ namespace api
             // A blank id is not rejected. The request is still sent, just without an id field.
             if (StringUtil.IsNotNull(id))
             {
-                paramer.Add("id", id.ToString());
+                paramer.Add("id", id);
             }
 
             return new ReturnModel(client.HttpPostClient.sendPost(URLConfig.LibBusBookSelfService_delByID, paramer));
@@ -134,7 +134,7 @@ namespace api
             // decides the result.
             if (StringUtil.IsNotNull(id))
             {
-                paramer.Add("id", id.ToString());
+                paramer.Add("id", id);
             }
 
             return new LibBusBookSelfReturn(client.HttpPostClient.sendPost(URLConfig.LibBusBookSelfService_getByID, paramer));

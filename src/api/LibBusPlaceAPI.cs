@@ -63,7 +63,7 @@ namespace api
 
             if (StringUtil.IsNotNull(id))
             {
-                paramer.Add("id", id.ToString());
+                paramer.Add("id", id);
             }
             else
             {
@@ -95,7 +95,7 @@ namespace api
             // A blank id returns the generic error without calling the server.
             if (StringUtil.IsNotNull(id))
             {
-                paramer.Add("id", id.ToString());
+                paramer.Add("id", id);
             }
             else
             {
@@ -115,7 +115,7 @@ namespace api
             // A blank id gives a LibBusPlaceReturn error result without any request.
             if (StringUtil.IsNotNull(id))
             {
-                paramer.Add("id", id.ToString());
+                paramer.Add("id", id);
             }
             else
             {

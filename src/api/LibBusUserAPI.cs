@@ -87,7 +87,7 @@ namespace api
             // The id is checked before the card number.
             if (StringUtil.IsNotNull(id))
             {
-                paramer.Add("id", id.ToString());
+                paramer.Add("id", id);
             }
             else
             {
@@ -132,7 +132,7 @@ namespace api
 
             if (StringUtil.IsNotNull(id))
             {
-                paramer.Add("id", id.ToString());
+                paramer.Add("id", id);
             }
             else
             {
@@ -151,7 +151,7 @@ namespace api
 
             if (StringUtil.IsNotNull(id))
             {
-                paramer.Add("id", id.ToString());
+                paramer.Add("id", id);
             }
             else
             {

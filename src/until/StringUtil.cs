@@ -17,12 +17,11 @@ namespace until
         {
             // Null, "", and text of only spaces or tabs all return false. For example, "  " is
             // trimmed to "" and is rejected.
-            bool flag = true;
             if (str == null)
                 return false;
            if("".Equals(str.Trim()))
               return false;
-            return flag;
+            return true;
         }
 
 /// <summary>
