@@ -33,7 +33,7 @@ namespace model
         public string remark3;
 
         /// <summary>
-        /// A shelf name for display, held next to placeid.
+        /// The place's name for display, held next to placeid.
         /// </summary>
         public string placename;
 

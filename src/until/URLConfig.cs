@@ -28,7 +28,7 @@ namespace until
 
 
         /// <summary>
-        /// Endpoints for the member's own book records, which are the LibBusBookSelf model.
+        /// Endpoints for shelves, the LibBusBookSelf model.
         /// </summary>
         public static string LibBusBookSelfService_getByPage = BaseConfig.apiIP + "/LibBusBookSelfService/getByPage";
 
@@ -127,7 +127,7 @@ namespace until
 
 
         /// <summary>
-        /// Endpoints for shelves, the LibBusPlace model.
+        /// Endpoints for places, the LibBusPlace model.
         /// </summary>
         public static string LibBusPlaceService_getByPage = BaseConfig.apiIP + "/LibBusPlaceService/getByPage";
 
@@ -163,7 +163,7 @@ namespace until
 
         public static string LibBusBookService_getByID = BaseConfig.apiIP + "/LibBusBookService/getByID";
         /// <summary>
-        /// Book lookup that takes an ISBN or a title.
+        /// Book lookup that takes an ISBN and a title.
         /// </summary>
         public static string LibBusBookService_getByISBNTitle = BaseConfig.apiIP + "/LibBusBookService/getByISBNTitle";
         
